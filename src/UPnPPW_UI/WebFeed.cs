@@ -1,0 +1,34 @@
+using System.Text;
+using System.Net;
+using System.IO;
+
+namespace UPnPPW_UI
+{
+    internal static class WebFeed
+    {
+        public static string GetPage(string page)
+        {
+            StringBuilder sb = new StringBuilder();
+            byte[] buf = new byte[8192];
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(page);
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            Stream resStream = response.GetResponseStream();
+
+            string tempString = null;
+            int count = 0;
+
+            do
+            {
+                count = resStream.Read(buf, 0, buf.Length);
+
+                if (count != 0)
+                {
+                    // Extract the data
+                    tempString = Encoding.ASCII.GetString(buf, 0, count);
+                    sb.Append(tempString);
+                }
+            } while (count > 0);
+            return sb.ToString();
+        }
+    }
+}

@@ -314,6 +314,10 @@ namespace UPnPPW_UI
             // Manuel
 			this.timerQueryWindowUpdate.Start();
 
+			// The handle exists before the query starts, so the query thread posts its result
+			// to this window's thread instead of touching the controls itself.
+			this.CreateHandle();
+
 			// Start Thread
 			ThreadStart ts = new ThreadStart(this.RerfreshPortMappingEntry);
 			this.queryThread = new Thread(ts);
@@ -331,6 +335,7 @@ namespace UPnPPW_UI
 			// Starting the timer also marks the query as running. FormClosing relies on this to
 			// refuse closing until the timer stops.
 			this.timerQueryWindowUpdate.Start();
+			this.CreateHandle();
 
 			// Start Thread
 			ThreadStart ts = new ThreadStart(this.ModifyPortMappingEntriesAndRefresh);

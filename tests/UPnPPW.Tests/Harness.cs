@@ -30,6 +30,25 @@ namespace UPnPPW.Tests
             Form = new MainForm();
         }
 
+        /// <summary>
+        /// Connect sends an SSDP broadcast: it may only run inside stubs/netns-run.sh's namespace.
+        /// </summary>
+        public static void RequireNamespace()
+        {
+            if (Environment.GetEnvironmentVariable("UPNPPW_NETNS") == null)
+                throw new InvalidOperationException("Run the router tests through stubs/netns-run.sh.");
+        }
+
+        /// <summary>Shows the form and connects it as the Connect button does.</summary>
+        public void Connect()
+        {
+            RequireNamespace();
+            Form.Show();
+            Get<ToolStripButton>("toolStripButtonGeneralConnect").PerformClick();
+            Assert.True(WaitFor(() => Get<ToolStripStatusLabel>("toolStripStatusLabel").Text == " Status:  Connected"),
+                Get<Label>("labelGeneralStatus").Text);
+        }
+
         public string IniFile { get { return Path.Combine(Directory, "UPnPPW.ini"); } }
 
         public object Call(string method, params object[] args)

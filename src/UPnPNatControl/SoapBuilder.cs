@@ -109,13 +109,17 @@ namespace UPnPNatControl
                 Stream stmData = request.GetRequestStream();
                 stmData.Write(byteData, 0, byteData.Length);
                 Response = new XmlDocument();
-                Response.Load(request.GetResponse().GetResponseStream());
+                using (WebResponse response = request.GetResponse())
+                    Response.Load(response.GetResponseStream());
                 nsMgr = new XmlNamespaceManager(Response.NameTable);
                 nsMgr.AddNamespace("tns", "urn:schemas-upnp-org:device-1-0");
                 bRet = true;
             }
             catch (Exception ex)
             {
+                // A SOAP fault comes with its own response, which must be closed as well.
+                if (ex is WebException && ((WebException)ex).Response != null)
+                    ((WebException)ex).Response.Close();
                 errorMsg = ex.Message;
             }
             return bRet;

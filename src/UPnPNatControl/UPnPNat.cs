@@ -263,7 +263,8 @@ namespace UPnPNatControl
             {
                 XmlDocument xDoc = new XmlDocument();
                 //Extracting Data from the Postal Received data
-                xDoc.Load(WebRequest.Create(PotentialHosts[0]).GetResponse().GetResponseStream());
+                using (WebResponse response = WebRequest.Create(PotentialHosts[0]).GetResponse())
+                    xDoc.Load(response.GetResponseStream());
                 XmlNamespaceManager nsMgr = new XmlNamespaceManager(xDoc.NameTable); //Getting the first node
                 nsMgr.AddNamespace("tns", "urn:schemas-upnp-org:device-1-0"); //Adding Namespace
 
@@ -394,10 +395,11 @@ namespace UPnPNatControl
                     WebRequest wrGETURL;
                     //format: http://x.x.x.x:yyy/zzz/url.xml 
                     wrGETURL = WebRequest.Create(potHost);
-                    wrGETURL.Timeout = 50;
+                    wrGETURL.Timeout = 500;
                     XmlDocument xDoc = new XmlDocument();
                     //Extracting Data from the Postal Received data
-                    xDoc.Load(wrGETURL.GetResponse().GetResponseStream());
+                    using (WebResponse response = wrGETURL.GetResponse())
+                        xDoc.Load(response.GetResponseStream());
                     XmlNamespaceManager nsMgr = new XmlNamespaceManager(xDoc.NameTable); //Getting the first node
                     nsMgr.AddNamespace("tns", "urn:schemas-upnp-org:device-1-0"); //Adding Namespace
 

@@ -20,6 +20,28 @@ namespace UPnPPW_UI
         }
 
         private readonly List<Link> links = new List<Link>();
+        private bool textChangedRaised;
+
+        /// <summary>
+        /// Setting the RTF raises TextChanged, as it does on Windows (Mono's RichTextBox does not).
+        /// </summary>
+        public new string Rtf
+        {
+            get { return base.Rtf; }
+            set
+            {
+                textChangedRaised = false;
+                base.Rtf = value;
+                if (!textChangedRaised)
+                    OnTextChanged(EventArgs.Empty);
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            textChangedRaised = true;
+            base.OnTextChanged(e);
+        }
 
         /// <summary>
         /// Replaces the current selection by text, shown as a link to hyperlink.

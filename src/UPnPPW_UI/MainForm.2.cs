@@ -538,7 +538,7 @@ namespace UPnPPW_UI
             if (userDefinedUISettingsMinimizeToTrayOnLaunch)
                 this.Hide();
             if (userDefinedMiscAutoDiscover)
-                GConnectHandler();
+                BeginInvoke(new MethodInvoker(GConnectHandler));
             MemoryManagement.FlushMemory();
         }
         private void toolStripButtonGeneralConnect_Click(object sender, EventArgs e)

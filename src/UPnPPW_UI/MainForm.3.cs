@@ -766,7 +766,7 @@ namespace UPnPPW_UI
 
 			private static string GetDefaultBrowserPath()
 			{
-				string subRegKey = @"\http\shell\open\command";
+				string subRegKey = @"http\shell\open\command";
 
 				using (RegistryKey subKey = Registry.ClassesRoot.OpenSubKey(subRegKey, false))
 				{

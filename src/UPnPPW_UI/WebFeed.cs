@@ -28,6 +28,7 @@ namespace UPnPPW_UI
                     sb.Append(tempString);
                 }
             } while (count > 0);
+            response.Close();
             return sb.ToString();
         }
     }

@@ -82,6 +82,7 @@ namespace UPnPNatControl
                 }
                 if(discoverThread.IsAlive)
                     discoverThread.Abort();
+                discoverThread.Join();
 
                 if (bRet)
                 {

@@ -57,6 +57,14 @@ namespace UPnPPW_UI
             links.Add(new Link { Start = start, Length = text.Length, LinkText = text + "#" + hyperlink });
         }
 
+        /// <summary>
+        /// Selects the whole text, as it does on Windows (once Rtf is set, Mono's SelectAll selects nothing).
+        /// </summary>
+        public new void SelectAll()
+        {
+            Select(0, TextLength);
+        }
+
         public void ScrollToBottom()
         {
             Select(TextLength, 0);

@@ -83,5 +83,17 @@ namespace UPnPPW.Tests
                 Assert.True(h.Get<ToolStripButton>("toolStripButtonMessagesLogToFile").Enabled);
             }
         }
+
+        [Fact]
+        public void MessagesCopyAllPutsTheLogOnTheClipboard()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Form.Show();
+                h.Call("SendStatusToDisplayView", "UPnP Test", "Shown");
+                h.Call("toolStripMenuItemMessagesCopyAll_Click", null, EventArgs.Empty);
+                Assert.Contains("UPnP Test", Clipboard.GetText());
+            }
+        }
     }
 }

@@ -508,6 +508,10 @@ namespace UPnPPW_UI
 				pMEntries = qW.pMEntries;
 
 				DisplayPortMappingEntries(qW.pMEntries);
+
+				// Creating the query window installed a WinForms synchronization context on this
+				// pool thread, which pumps no messages: work posted to it later would never run.
+				SynchronizationContext.SetSynchronizationContext(null);
 			}
 
 		#endregion

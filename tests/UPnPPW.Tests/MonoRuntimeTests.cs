@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using UPnPNatControl;
@@ -81,6 +82,25 @@ namespace UPnPPW.Tests
                 Assert.True(h.Get<ToolStripButton>("toolStripButtonMessagesCopy").Enabled);
                 Assert.True(h.Get<ToolStripButton>("toolStripButtonMessagesClear").Enabled);
                 Assert.True(h.Get<ToolStripButton>("toolStripButtonMessagesLogToFile").Enabled);
+            }
+        }
+
+        [Fact]
+        public void UpdateCheckAnswersAfterAutoRefreshTicks()
+        {
+            string ini = "[UPnP Discovery]\nRetries=1\nTimeout=5\n[Port Mapping Entries]\nAuto Refresh=True\nRefresh Rate=5\n" +
+                         "[UI Settings]\nSilent Queries=True\nMinimize To Tray=False\nMinimize To Tray On Launch=False\nShow Balloon Notifications In Tray=False\n" +
+                         "[Misc Settings]\nAuto Discover=False\nAuto Startup=False\nAuto Update Check=False\n";
+            using (Harness h = new Harness(ini))
+            {
+                h.Connect();
+                System.Timers.Timer timer = h.Get<System.Timers.Timer>("timerAutoRefresh");
+                timer.Interval = 200;
+                h.WaitFor(() => false, 3000);
+                timer.Stop();
+                Thread check = new Thread(() => h.Call("GetUpdateFeed")) { IsBackground = true };
+                check.Start();
+                Assert.True(check.Join(10000), "the update check did not answer");
             }
         }
 

@@ -522,13 +522,14 @@ namespace UPnPPW_UI
         {
             // An active error tooltip means a cell still holds invalid input, so focus moves
             // elsewhere and the caller stops before reading the grid. Otherwise focus leaves the
-            // grid, so the grid's validating and leave handlers run before the rows are read.
+            // grid for the tab control, which stays visible and can take it, so the grid's
+            // validating and leave handlers run before the rows are read.
             if (toolTipInvalidInput.Active)
             {
                 displayViewMainIPLeft.Focus();
                 return false;
             }
-            this.ActiveControl = labelMessagesHeader;
+            this.ActiveControl = tabControlMain;
             return true;
         }
 

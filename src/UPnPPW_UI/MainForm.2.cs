@@ -566,6 +566,8 @@ namespace UPnPPW_UI
             QueryWindow qW = new QueryWindow(UPnPCtrlWrap, pMModEntriesToRemove, pMModEntriesToAdd, userDefinedUISettingsSilentQueries);
             qW.ModifyAndRefreshPME();
             qW.ShowDialog();
+            // A silent dialog can close before it is activated; the tab control takes the focus back.
+            tabControlMain.Focus();
             // The grid is rebuilt from the dialog's list, and tab 2 is opened when the dialog
             // reports more information.
             pMEntries = qW.pMEntries;
@@ -586,6 +588,7 @@ namespace UPnPPW_UI
             QueryWindow qW = new QueryWindow(UPnPCtrlWrap, pMModEntriesToRemove, new PortMappingEntries[0], userDefinedUISettingsSilentQueries);
             qW.ModifyAndRefreshPME();
             qW.ShowDialog();
+            tabControlMain.Focus();
             pMEntries = qW.pMEntries;
             DisplayPortMappingEntries(pMEntries);
             AddTextToDisplayView(qW.routerResponse);
@@ -599,6 +602,7 @@ namespace UPnPPW_UI
             QueryWindow qW = new QueryWindow(UPnPCtrlWrap, userDefinedUISettingsSilentQueries);
             qW.RefreshPME(false);
             qW.ShowDialog();
+            tabControlMain.Focus();
             pMEntries = qW.pMEntries;
             DisplayPortMappingEntries(qW.pMEntries);
             AddTextToDisplayView(qW.routerResponse);

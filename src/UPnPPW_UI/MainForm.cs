@@ -633,6 +633,7 @@ namespace UPnPPW_UI
                 QueryWindow qW = new QueryWindow(UPnPCtrlWrap, localPMEntries, daemonPMEntries, userDefinedUISettingsSilentQueries);
                 qW.ModifyAndRefreshPME();
                 qW.ShowDialog();
+                this.tabControlMain.Focus();
                 // Read only after the modal dialog closes. The result replaces the shared static
                 // entry list.
                 pMEntries = qW.pMEntries;

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Runs a command inside a private network namespace, with the stand-ins of stubs/StandIns (the UPnP
 # router and the update feed at www.portworks.example) answering there, so that the program's SSDP
-# broadcast never leaves the machine. Needs root, and the stand-ins built (dotnet build UPnPPW.slnx).
+# search never leaves the machine. Needs root, and the stand-ins built (dotnet build UPnPPW.slnx).
 # Usage: stubs/netns-run.sh COMMAND [ARGS...]
 # Environment: ROUTER_EXTERNAL_IP (the router's external address), FEED_VERSION (the feed's version).
 set -u

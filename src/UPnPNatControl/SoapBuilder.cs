@@ -87,7 +87,7 @@ namespace UPnPNatControl
             // Params
             for (int i = 0; i < Params.Count; i++)
             {
-                sXmlBld.AppendFormat(@"<{0} xmlns:dt=""urn:schemas-microsoft-com:datatypes"" dt:dt=""{1}"">{2}</{0}>", Params[i], Types[i], Values[i]);
+                sXmlBld.AppendFormat(@"<{0} xmlns:dt=""urn:schemas-microsoft-com:datatypes"" dt:dt=""{1}"">{2}</{0}>", Params[i], Types[i], System.Security.SecurityElement.Escape(Convert.ToString(Values[i])));
             }
 
             sXmlBld.AppendFormat("</m:{0}>", Action);
@@ -106,8 +106,8 @@ namespace UPnPNatControl
             request.ContentLength = byteData.Length;
             try
             {
-                Stream stmData = request.GetRequestStream();
-                stmData.Write(byteData, 0, byteData.Length);
+                using (Stream stmData = request.GetRequestStream())
+                    stmData.Write(byteData, 0, byteData.Length);
                 Response = new XmlDocument();
                 using (WebResponse response = request.GetResponse())
                     Response.Load(response.GetResponseStream());
@@ -128,8 +128,8 @@ namespace UPnPNatControl
         public string GetValue(string Param)
         {
             XmlNode oNode = Response.SelectSingleNode(String.Format("//{0}/text()", Param), nsMgr);
-            //Getting the XmlNode in the Xml Document that matches the desired path
-            return oNode.Value;
+            //Getting the XmlNode in the Xml Document that matches the desired path; an empty or absent element gives ""
+            return oNode == null ? "" : oNode.Value;
         }
 #endregion
     }

@@ -65,6 +65,10 @@ namespace UPnPNatControl
             PotentialHosts.Clear();
             ServiceURLs.Clear();
             ServiceTypes.Clear();
+            // A new discovery starts with no router found, also when no scan runs at all.
+            bRet = false;
+            retValue = 499;
+            errorMsg = "SSDPScan() - Failure: A UPnP router was not detected";
             for (int i = 0; i < numberOfRetries; i++)
             {
                 DateTime start = System.DateTime.Now;
@@ -284,6 +288,7 @@ namespace UPnPNatControl
             {
                 errorMsg = "GetRouterDetails() - Failure: " + ex.Message;
                 retValue = 503;
+                return RouterDetails;
             }
             retValue = 0;
             errorMsg = "GetRouterDetails() - Successful";
@@ -338,7 +343,7 @@ namespace UPnPNatControl
                     {
                         ssdpScan.ReceiveTimeout = timeout;
                         //send the packet
-                        ssdpScan.SendTo(SendData, new IPEndPoint(IPAddress.Broadcast, 1900));
+                        ssdpScan.SendTo(SendData, new IPEndPoint(IPAddress.Parse(address), 1900));
                         while ((retSize > 0) && ((System.DateTime.Now.Subtract(startTime) < ts)))
                         {
 
@@ -364,6 +369,7 @@ namespace UPnPNatControl
                 }
                 catch
                 {
+                    ssdpScan.Close();
                     if (bRet)
                         break;
                     errorMsg = "SSDPScan() - Failure: Socket timeout";
@@ -371,6 +377,7 @@ namespace UPnPNatControl
                     return;
                 }
             }
+            ssdpScan.Close();
             if (bRet != true)
             {
                 if (retValue != 499)

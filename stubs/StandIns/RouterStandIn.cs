@@ -1,6 +1,7 @@
 // Stand-in for a UPnP Internet gateway (the router), written from what UPnPNat and SoapBuilder send
-// and read: it answers SSDP M-SEARCH on UDP 1900, serves its device description, and answers the
-// WANIPConnection SOAP actions over a table of port mappings kept while it runs.
+// and read: it answers SSDP M-SEARCH on UDP 1900 (the multicast group 239.255.255.250), serves its
+// device description, and answers the WANIPConnection SOAP actions over a table of port mappings kept
+// while it runs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -51,6 +52,7 @@ namespace StandIns
             UdpClient udp = new UdpClient();
             udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             udp.Client.Bind(new IPEndPoint(IPAddress.Any, 1900));
+            udp.JoinMulticastGroup(IPAddress.Parse("239.255.255.250"));
             while (true)
             {
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);

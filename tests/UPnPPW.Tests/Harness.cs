@@ -31,7 +31,7 @@ namespace UPnPPW.Tests
         }
 
         /// <summary>
-        /// Connect sends an SSDP broadcast: it may only run inside stubs/netns-run.sh's namespace.
+        /// Connect sends an SSDP search: it may only run inside stubs/netns-run.sh's namespace.
         /// </summary>
         public static void RequireNamespace()
         {

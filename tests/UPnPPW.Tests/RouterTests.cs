@@ -49,15 +49,30 @@ namespace UPnPPW.Tests
             }
         }
 
-        [Fact]
-        public void MappingsAreAddedListedAndRemoved()
+        [Theory]
+        [InlineData("Ssh")]
+        [InlineData("")]
+        public void MappingsAreAddedListedAndRemoved(string description)
         {
             UPnPNat nat = Discover();
-            PortMappingEntries entry = new PortMappingEntries(0, 22, 2222, "TCP", "10.77.0.9", "Ssh", true);
+            PortMappingEntries entry = new PortMappingEntries(0, 22, 2222, "TCP", "10.77.0.9", description, true);
             Assert.Equal(1, nat.AddPortMappingEntry(entry));
             Assert.True(RouterHolds(nat, entry));
             Assert.Equal(1, nat.RemovePortMappingEntry(2222, "TCP"));
             Assert.False(RouterHolds(nat, entry));
+        }
+
+        [Fact]
+        public void DiscoveryFindsTheRouterAgainAndReportsWhenItFindsNone()
+        {
+            UPnPNat nat = Discover();
+            Assert.Equal(1, nat.DiscoverDevice());
+
+            UPnPNat none = new UPnPNat(5, 0);
+            Assert.Equal(0, none.DiscoverDevice());
+            Assert.Equal(499, none.GetLastErrorValue());
+            none.GetRouterDetails();
+            Assert.Equal(503, none.GetLastErrorValue());
         }
 
         [Fact]

@@ -14,6 +14,7 @@ namespace UPnPPW_UI
         {
             RegistryKey runKey = Registry.CurrentUser.CreateSubKey(RUN_LOCATION);
             runKey.SetValue(keyName, assemblyLocation);
+            runKey.Close();
         }
 
         public static bool IsAutoStartEnabled(string keyName, string assemblyLocation)
@@ -25,6 +26,7 @@ namespace UPnPPW_UI
             }
 
             string value = (string)runKey.GetValue(keyName);
+            runKey.Close();
             if (value == null)
             {
                 return false;
@@ -37,6 +39,7 @@ namespace UPnPPW_UI
         {
             RegistryKey runKey = Registry.CurrentUser.CreateSubKey(RUN_LOCATION);
             runKey.DeleteValue(keyName);
+            runKey.Close();
         }
     }
 
@@ -64,7 +67,8 @@ namespace UPnPPW_UI
             if ( (control != null) && (e.Row == 2) || (e.Row == 1) )
             {
                 Graphics g = e.Graphics;
-                g.DrawRectangle(new Pen(System.Drawing.Color.FromArgb(107, 144, 218)), e.CellBounds.Location.X,
+                using (Pen pen = new Pen(System.Drawing.Color.FromArgb(107, 144, 218)))
+                    g.DrawRectangle(pen, e.CellBounds.Location.X,
                         e.CellBounds.Location.Y, e.CellBounds.Width, e.CellBounds.Height);
             }
         }

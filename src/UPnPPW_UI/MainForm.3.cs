@@ -182,9 +182,9 @@ namespace UPnPPW_UI
 			/* Others */
 			private string GetIniFileName()
 			{
-				// The path is resolved against the process's current working directory on every
-				// call, not against the executable's folder.
-				return ((Environment.CurrentDirectory + "\\UPnPPW.ini"));
+				// The path is resolved against the executable's folder (the one the auto-start
+				// entry names), whatever the working directory the program was started in.
+				return ((Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\UPnPPW.ini"));
 			}
 
 			private bool CheckProductUpdate()
@@ -269,15 +269,16 @@ namespace UPnPPW_UI
 
 					// UPnP Discovery
 					parsed = Int32.TryParse(ini.GetKeyValue("UPnP Discovery", "Retries", this.GetIniFileName()), out this.userDefinedDiscoveryRetries);
-					parsed = Int32.TryParse(ini.GetKeyValue("UPnP Discovery", "Timeout", this.GetIniFileName()), out this.userDefinedDiscoveryTimeout);
+					parsed &= Int32.TryParse(ini.GetKeyValue("UPnP Discovery", "Timeout", this.GetIniFileName()), out this.userDefinedDiscoveryTimeout);
 
-					// Retries must lie in 0..500. Any failure resets every setting through
-					// InitializeDefaultVars and returns, so the later sections are not read at
-					// all.
+					// Retries must lie in 0..500 and Timeout in 5..500, the ranges of their boxes. Any
+					// failure resets every setting through InitializeDefaultVars and returns, so the
+					// later sections are not read at all.
 					if
 					(
 						!parsed ||
-						(this.userDefinedDiscoveryRetries < 0 || this.userDefinedDiscoveryRetries > 500)
+						(this.userDefinedDiscoveryRetries < 0 || this.userDefinedDiscoveryRetries > 500) ||
+						(this.userDefinedDiscoveryTimeout < 5 || this.userDefinedDiscoveryTimeout > 500)
 					)
 					{
 						InitializeDefaultVars();
@@ -292,14 +293,14 @@ namespace UPnPPW_UI
 
 					// Port Mapping Entries
 					parsed = Boolean.TryParse(ini.GetKeyValue("Port Mapping Entries", "Auto Refresh", this.GetIniFileName()), out this.userDefinedPMEIsAutoRefresh);
-					parsed = Int32.TryParse(ini.GetKeyValue("Port Mapping Entries", "Refresh Rate", this.GetIniFileName()), out this.userDefinedPMERefreshRate);
+					parsed &= Int32.TryParse(ini.GetKeyValue("Port Mapping Entries", "Refresh Rate", this.GetIniFileName()), out this.userDefinedPMERefreshRate);
 
-					// The refresh rate must lie in 0..99999 seconds. A failure here also resets
-					// all settings, including the discovery values that already loaded.
+					// The refresh rate must lie in 5..99999 seconds, the range of its box. A failure
+					// here also resets all settings, including the discovery values that already loaded.
 					if
 					(
 						!parsed ||
-						(this.userDefinedPMERefreshRate < 0 || this.userDefinedPMERefreshRate > 99999)
+						(this.userDefinedPMERefreshRate < 5 || this.userDefinedPMERefreshRate > 99999)
 					)
 					{
 						InitializeDefaultVars();
@@ -314,9 +315,9 @@ namespace UPnPPW_UI
 
 					// UI Settings
 					parsed = Boolean.TryParse(ini.GetKeyValue("UI Settings", "Silent Queries", this.GetIniFileName()),  out this.userDefinedUISettingsSilentQueries);
-					parsed = Boolean.TryParse(ini.GetKeyValue("UI Settings", "Minimize To Tray", this.GetIniFileName()), out this.userDefinedUISettingsMinimizeToTray);
-					parsed = Boolean.TryParse(ini.GetKeyValue("UI Settings", "Minimize To Tray On Launch", this.GetIniFileName()), out this.userDefinedUISettingsMinimizeToTrayOnLaunch);
-					parsed = Boolean.TryParse(ini.GetKeyValue("UI Settings", "Show Balloon Notifications In Tray", this.GetIniFileName()), out this.userDefinedUISettingsShowBalloonNotificationsInTray);
+					parsed &= Boolean.TryParse(ini.GetKeyValue("UI Settings", "Minimize To Tray", this.GetIniFileName()), out this.userDefinedUISettingsMinimizeToTray);
+					parsed &= Boolean.TryParse(ini.GetKeyValue("UI Settings", "Minimize To Tray On Launch", this.GetIniFileName()), out this.userDefinedUISettingsMinimizeToTrayOnLaunch);
+					parsed &= Boolean.TryParse(ini.GetKeyValue("UI Settings", "Show Balloon Notifications In Tray", this.GetIniFileName()), out this.userDefinedUISettingsShowBalloonNotificationsInTray);
 
 					if (!parsed)
 					{
@@ -334,8 +335,8 @@ namespace UPnPPW_UI
 
 					// Misc Settings
 					parsed = Boolean.TryParse(ini.GetKeyValue("Misc Settings", "Auto Discover", this.GetIniFileName()), out this.userDefinedMiscAutoDiscover);
-					parsed = Boolean.TryParse(ini.GetKeyValue("Misc Settings", "Auto Startup", this.GetIniFileName()), out this.userDefinedMiscAutoStartup);
-					parsed = Boolean.TryParse(ini.GetKeyValue("Misc Settings", "Auto Update Check", this.GetIniFileName()), out this.userDefinedMiscAutoUpdateCheck);
+					parsed &= Boolean.TryParse(ini.GetKeyValue("Misc Settings", "Auto Startup", this.GetIniFileName()), out this.userDefinedMiscAutoStartup);
+					parsed &= Boolean.TryParse(ini.GetKeyValue("Misc Settings", "Auto Update Check", this.GetIniFileName()), out this.userDefinedMiscAutoUpdateCheck);
 
 					if (!parsed)
 					{

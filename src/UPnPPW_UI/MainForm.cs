@@ -437,7 +437,7 @@ namespace UPnPPW_UI
                 // and the product version must therefore be on one line of the feed.
                 Regex rx = new Regex("<clientIP>IP:  (.+)</clientIP>.+<productName>UPnPPW</productName> <version>(.+)</version>");
                 Match m = rx.Match(WebFeed.GetPage("http://www.portworks.example/projects/updatefeed.php"));
-                if (m.Groups.Count >= 2)
+                if (m.Success)
                 {
                     publicIP = m.Groups[1].Value;
                     webFeedDefinedProductVersionString = m.Groups[2].Value;
@@ -610,6 +610,7 @@ namespace UPnPPW_UI
                     num_port_mappings++;
                 }
             }
+            tr.Close();
             if (foundError)
             {
                 // Builds the current entries from the grid, leaving out the trailing new-entry
@@ -642,9 +643,6 @@ namespace UPnPPW_UI
                 // Switches to the third tab page of tabControlMain.
                 if (qW.isMoreInfo) { this.tabControlMain.SelectedIndex = 2; }
             }
-            // The reader closes only on this path. An exception thrown earlier in the method skips
-            // this line.
-            tr.Close();
             return foundError;
         }
     }

@@ -407,8 +407,8 @@ namespace UPnPPW_UI
 			// Actions to preform
 			if (this.isActionRefresh)
 			{
-				// For a refresh, the message depends only on the wrapper being non-null.
-				if (this.UPnPCtrlWrap != null)
+				// For a refresh, the message follows the router's result for the mapping list.
+				if (this.UPnPCtrlWrap.GetLastErrorValue() == 0)
 					this.labelQueryWindowResults.Text = "The query was successfully executed by the UPnP router.";
 				else
 					this.labelQueryWindowResults.Text = "The query was not successfully executed by the UPnP router.";

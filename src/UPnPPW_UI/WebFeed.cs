@@ -11,24 +11,24 @@ namespace UPnPPW_UI
             StringBuilder sb = new StringBuilder();
             byte[] buf = new byte[8192];
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(page);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            Stream resStream = response.GetResponseStream();
-
-            string tempString = null;
-            int count = 0;
-
-            do
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (Stream resStream = response.GetResponseStream())
             {
-                count = resStream.Read(buf, 0, buf.Length);
+                string tempString = null;
+                int count = 0;
 
-                if (count != 0)
+                do
                 {
-                    // Extract the data
-                    tempString = Encoding.ASCII.GetString(buf, 0, count);
-                    sb.Append(tempString);
-                }
-            } while (count > 0);
-            response.Close();
+                    count = resStream.Read(buf, 0, buf.Length);
+
+                    if (count != 0)
+                    {
+                        // Extract the data
+                        tempString = Encoding.ASCII.GetString(buf, 0, count);
+                        sb.Append(tempString);
+                    }
+                } while (count > 0);
+            }
             return sb.ToString();
         }
     }

@@ -5,13 +5,14 @@ using System.Windows.Forms;
 using Xunit;
 using UPnPPW_UI;
 
-// The forms share the working directory (UPnPPW.ini) and the registry, so tests run one at a time.
+// The forms share UPnPPW.ini in the program's folder and the registry, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace UPnPPW.Tests
 {
     /// <summary>
-    /// A MainForm started in a fresh working directory, with its private members reached by name.
+    /// A MainForm started in a fresh working directory, other than the program's folder that holds
+    /// UPnPPW.ini, with its private members reached by name.
     /// </summary>
     public sealed class Harness : IDisposable
     {
@@ -25,6 +26,7 @@ namespace UPnPPW.Tests
             Directory = Path.Combine(Path.GetTempPath(), "upnppw-" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(Directory);
             Environment.CurrentDirectory = Directory;
+            File.Delete(IniFile);
             if (ini != null)
                 File.WriteAllText(IniFile, ini);
             Form = new MainForm();
@@ -49,7 +51,7 @@ namespace UPnPPW.Tests
                 Get<Label>("labelGeneralStatus").Text);
         }
 
-        public string IniFile { get { return Path.Combine(Directory, "UPnPPW.ini"); } }
+        public string IniFile { get { return Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "UPnPPW.ini"); } }
 
         public object Call(string method, params object[] args)
         {
@@ -83,6 +85,7 @@ namespace UPnPPW.Tests
         public void Dispose()
         {
             Form.Dispose();
+            File.Delete(IniFile);
             Environment.CurrentDirectory = oldDirectory;
             try { System.IO.Directory.Delete(Directory, true); } catch (IOException) { }
         }

@@ -13,6 +13,7 @@ namespace UPnPPW.Tests
         {
             using (Harness h = new Harness())
             {
+                Assert.False(File.Exists(Path.Combine(h.Directory, "UPnPPW.ini")), "the settings follow the working directory");
                 string ini = File.ReadAllText(h.IniFile);
                 Assert.Contains("[UPnP Discovery]", ini);
                 Assert.Contains("Retries=5", ini);
@@ -27,10 +28,13 @@ namespace UPnPPW.Tests
             }
         }
 
-        [Fact]
-        public void RefreshRateOutOfRangeResetsEverySettingToTheDefaults()
+        [Theory]
+        [InlineData("Timeout=20", "Refresh Rate=100000")]
+        [InlineData("Timeout=1", "Refresh Rate=10")]
+        [InlineData("Timeout=20", "Refresh Rate=2")]
+        public void AValueOutsideItsBoxResetsEverySettingToTheDefaults(string timeout, string refreshRate)
         {
-            string ini = "[UPnP Discovery]\nRetries=9\nTimeout=20\n[Port Mapping Entries]\nAuto Refresh=True\nRefresh Rate=100000\n";
+            string ini = "[UPnP Discovery]\nRetries=9\n" + timeout + "\n[Port Mapping Entries]\nAuto Refresh=True\n" + refreshRate + "\n";
             using (Harness h = new Harness(ini))
             {
                 Assert.Equal(5, h.Get<int>("userDefinedDiscoveryRetries"));

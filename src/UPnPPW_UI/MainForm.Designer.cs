@@ -65,7 +65,7 @@ namespace UPnPPW_UI
 			this.customTableLayoutPanelMessages = new CustomTableLayoutPanel();
 			this.displayViewMessagesRM = new DisplayView();
 			this.contextMenuStripMessagesRM = new System.Windows.Forms.ContextMenuStrip();
-			this.cMessagesCopySelected = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemMessagesCopySelected = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemMessagesCopyAll = new System.Windows.Forms.ToolStripMenuItem();
 			this.labelMessagesHeader = new System.Windows.Forms.Label();
 			this.toolStripMessagesCmd = new System.Windows.Forms.ToolStrip();
@@ -742,18 +742,18 @@ namespace UPnPPW_UI
 			// contextMenuStripMessagesRM
 			// 
 			this.contextMenuStripMessagesRM.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.cMessagesCopySelected,
+				this.toolStripMenuItemMessagesCopySelected,
 				this.toolStripMenuItemMessagesCopyAll});
 			this.contextMenuStripMessagesRM.Name = "contextMenuStrip1";
 			this.contextMenuStripMessagesRM.Size = new System.Drawing.Size(150, 48);
 			this.contextMenuStripMessagesRM.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripMessagesRM_Opening);
 			// 
-			// cMessagesCopySelected
+			// toolStripMenuItemMessagesCopySelected
 			// 
-			this.cMessagesCopySelected.Name = "cMessagesCopySelected";
-			this.cMessagesCopySelected.Size = new System.Drawing.Size(149, 22);
-			this.cMessagesCopySelected.Text = "Copy Selected";
-			this.cMessagesCopySelected.Click += new System.EventHandler(this.toolStripMenuItemMessagesCopySelected_Click);
+			this.toolStripMenuItemMessagesCopySelected.Name = "toolStripMenuItemMessagesCopySelected";
+			this.toolStripMenuItemMessagesCopySelected.Size = new System.Drawing.Size(149, 22);
+			this.toolStripMenuItemMessagesCopySelected.Text = "Copy Selected";
+			this.toolStripMenuItemMessagesCopySelected.Click += new System.EventHandler(this.toolStripMenuItemMessagesCopySelected_Click);
 			// 
 			// toolStripMenuItemMessagesCopyAll
 			// 

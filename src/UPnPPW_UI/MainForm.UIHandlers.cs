@@ -686,7 +686,7 @@ namespace UPnPPW_UI
 
 			private void contextMenuStripMessagesRM_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 			{
-				this.cMessagesCopySelected.Enabled = this.displayViewMessagesRM.SelectionLength > 0;
+				this.toolStripMenuItemMessagesCopySelected.Enabled = this.displayViewMessagesRM.SelectionLength > 0;
 			}
 
 			private void menuItemTrayExit_Click(object sender, EventArgs e)
@@ -739,14 +739,14 @@ namespace UPnPPW_UI
 
 			private void displayViewAbout_LinkClicked(object sender, LinkClickedEventArgs e)
 			{
-				int indexOfGraphAssignmentStart = 0;
+				int indexOfHash = 0;
 
 				// About links may take the form "label#target", and only the text after the first
 				// '#' is opened: "Docs#target" opens "target". A '#' at position 0 does not count
 				// as a separator, and the whole link text is opened.
-				if ((indexOfGraphAssignmentStart = e.LinkText.IndexOf("#")) > 0)
+				if ((indexOfHash = e.LinkText.IndexOf("#")) > 0)
 				{
-					UseDefaultBrowser(e.LinkText.Remove(0, (indexOfGraphAssignmentStart + 1)));
+					UseDefaultBrowser(e.LinkText.Remove(0, (indexOfHash + 1)));
 				}
 				else
 				{

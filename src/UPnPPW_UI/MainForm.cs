@@ -26,7 +26,7 @@ namespace UPnPPW_UI
         /// parameter of the same name that hides this field inside that method.
         /// </summary>
         private static PortMappingEntries[] pMEntries;
-        private Thread mainThread = null;
+        private Thread discoveryThread = null;
         int gSplashCount = 0;
         int gDiscoveryTimeout = 0;
         int gRetries = 0;
@@ -152,7 +152,7 @@ namespace UPnPPW_UI
         private System.Windows.Forms.CheckBox checkBoxSettingsMiscAutoDiscover;
         private System.Windows.Forms.CheckBox checkBoxSettingsUISMinimizeToTrayOnLaunch;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripMessagesRM;
-        private System.Windows.Forms.ToolStripMenuItem cMessagesCopySelected;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMessagesCopySelected;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMessagesCopyAll;
         private System.Windows.Forms.LinkLabel linkLabelMainHeader;
         private System.Windows.Forms.ContextMenu contextMenuTray;
@@ -251,91 +251,91 @@ namespace UPnPPW_UI
         {
             // Round-tripping through Text and AppendText removes all earlier colouring, so colours
             // are added again from scratch below.
-            string rTFTemp1 = displayViewMessagesRM.Text;
+            string previousText = displayViewMessagesRM.Text;
             displayViewMessagesRM.Clear();
-            displayViewMessagesRM.AppendText(rTFTemp1 + strTextToAdd);
-            string rTFTemp2 = displayViewMessagesRM.Rtf;
+            displayViewMessagesRM.AppendText(previousText + strTextToAdd);
+            string rtf = displayViewMessagesRM.Rtf;
             displayViewMessagesRM.Clear();
             
             // The control's own RTF has no colour table, so one is inserted. The \cfN codes below
             // index its entries in order, with slot 0 before the first ';', so its entries must
             // not be reordered.
-            int wherecolortbl = rTFTemp2.IndexOf("colortbl;");
+            int wherecolortbl = rtf.IndexOf("colortbl;");
 
             if (wherecolortbl == -1)
             {
-                int insertPosition = rTFTemp2.IndexOf("\\rtf");
-                int insertPosition2 = rTFTemp2.IndexOf('{', insertPosition);
+                int insertPosition = rtf.IndexOf("\\rtf");
+                int insertPosition2 = rtf.IndexOf('{', insertPosition);
                 // When no '{' follows "\rtf", the table goes one character before the first '}'
                 // after it.
                 if (insertPosition2 == -1)
-                    insertPosition2 = rTFTemp2.IndexOf('}', insertPosition) - 1;
-                rTFTemp2 = rTFTemp2.Insert(insertPosition2, "{\\colortbl ;\\red128\\green0\\blue0;\\red0\\green150\\blue0;" +
+                    insertPosition2 = rtf.IndexOf('}', insertPosition) - 1;
+                rtf = rtf.Insert(insertPosition2, "{\\colortbl ;\\red128\\green0\\blue0;\\red0\\green150\\blue0;" +
                 "\\red0\\green0\\blue255;;\\red75\\green0\\blue130;\\red200\\green0\\blue0;" +
                 "\\red47\\green79\\blue79;\\red0\\green0\\blue127;\\red252\\green127\\blue0;}");
             }
 
             // The whole RTF string is scanned, header included. Any delimiter character anywhere,
             // such as one in a message, gets colour codes.
-            for (int i = 0; i < rTFTemp2.Length; i++)
+            for (int i = 0; i < rtf.Length; i++)
             {
                 // Each delimiter is drawn in colour 2 (colour 1 for '|'). The text after it takes
                 // the second code, until the next delimiter.
-                if (rTFTemp2[i] == '[')
+                if (rtf[i] == '[')
                 {
                      // The after-code is inserted first so that i still points at the delimiter
                      // when the before-code goes in. The delimiter then sits at i+5 and the
                      // after-code starts at i+6.
-                     rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf4 ");
-                     rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                     rtf = rtf.Insert(i + 1, "\\cf4 ");
+                     rtf = rtf.Insert(i, "\\cf2 ");
                      // Moves past the delimiter. Together with the loop's i++, the scan resumes
                      // inside the five-character after-code, which holds no delimiter characters.
                      i += 6;
                 }
-                else if (rTFTemp2[i] == ']')
+                else if (rtf[i] == ']')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf0 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                    rtf = rtf.Insert(i + 1, "\\cf0 ");
+                    rtf = rtf.Insert(i, "\\cf2 ");
                     i += 6;
                 }
-                else if (rTFTemp2[i] == '-')
+                else if (rtf[i] == '-')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf7 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                    rtf = rtf.Insert(i + 1, "\\cf7 ");
+                    rtf = rtf.Insert(i, "\\cf2 ");
                     i += 6;
                 }
-                else if (rTFTemp2[i] == '|')
+                else if (rtf[i] == '|')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf6 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf1 ");
+                    rtf = rtf.Insert(i + 1, "\\cf6 ");
+                    rtf = rtf.Insert(i, "\\cf1 ");
                     i += 6;
                 }
-                else if (rTFTemp2[i] == '(')
+                else if (rtf[i] == '(')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf7 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                    rtf = rtf.Insert(i + 1, "\\cf7 ");
+                    rtf = rtf.Insert(i, "\\cf2 ");
                     i += 6;
                 }
-                else if (rTFTemp2[i] == ')')
+                else if (rtf[i] == ')')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf6 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                    rtf = rtf.Insert(i + 1, "\\cf6 ");
+                    rtf = rtf.Insert(i, "\\cf2 ");
                     i += 6;
                 }
-                else if (rTFTemp2[i] == '<')
+                else if (rtf[i] == '<')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf5 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                    rtf = rtf.Insert(i + 1, "\\cf5 ");
+                    rtf = rtf.Insert(i, "\\cf2 ");
                     i += 6;
                 }
-                else if (rTFTemp2[i] == '>')
+                else if (rtf[i] == '>')
                 {
-                    rTFTemp2 = rTFTemp2.Insert(i + 1, "\\cf6 ");
-                    rTFTemp2 = rTFTemp2.Insert(i, "\\cf2 ");
+                    rtf = rtf.Insert(i + 1, "\\cf6 ");
+                    rtf = rtf.Insert(i, "\\cf2 ");
                     i += 6;
                 }
             }
-            displayViewMessagesRM.Rtf = rTFTemp2;
+            displayViewMessagesRM.Rtf = rtf;
         }
         private void SendStatusToDisplayView(string action, string statusMSG)
         {
@@ -366,10 +366,10 @@ namespace UPnPPW_UI
             timerGeneralSplashScreen.Start();
 
             ThreadStart start = new ThreadStart(DisplayRouterInfoThread);
-            mainThread = new Thread(start);
+            discoveryThread = new Thread(start);
             // A background thread does not keep the process alive when the form closes.
-            mainThread.IsBackground = true;
-            mainThread.Start();
+            discoveryThread.IsBackground = true;
+            discoveryThread.Start();
         }
         private void GDisconnectHandler()
         {
@@ -419,8 +419,8 @@ namespace UPnPPW_UI
         {
             try
             {
-                System.Net.Sockets.TcpClient IRCConnection = new System.Net.Sockets.TcpClient("www.portworks.example", 80);
-                IRCConnection.Close();
+                System.Net.Sockets.TcpClient connection = new System.Net.Sockets.TcpClient("www.portworks.example", 80);
+                connection.Close();
                 return true;
             }
             catch (Exception)
@@ -505,7 +505,7 @@ namespace UPnPPW_UI
             GDisconnectHandler();
             // Abort comes last, after the UI is back in the disconnected state. It raises a
             // ThreadAbortException on the discovery thread.
-            mainThread.Abort();
+            discoveryThread.Abort();
         }
         /// <summary>
         /// The grid keeps one trailing new-entry row, so the number of data rows is Rows.Count - 1.
@@ -581,7 +581,7 @@ namespace UPnPPW_UI
         private bool ImportPortMappingEntries(string importFile)
         {
             string importLine = null;
-            bool foundError = false;
+            bool allLinesParsed = false;
             // Determine the number of lines in the file to figure out the lenght of the pMEntries object
             int num_lines = File.ReadAllLines(importFile).Length;
             int num_port_mappings = 0;
@@ -596,7 +596,7 @@ namespace UPnPPW_UI
                 {
                     // Stops at the first line that fails. Earlier parsed lines are dropped,
                     // because the flag is false.
-                    foundError = false;
+                    allLinesParsed = false;
                     break;
                 }
                 else
@@ -605,13 +605,12 @@ namespace UPnPPW_UI
                         Convert.ToUInt16(m.Groups[4].Value), Convert.ToUInt16(m.Groups[5].Value),
                         m.Groups[6].Value.ToString(), m.Groups[3].Value.ToString(), m.Groups[2].Value.ToString(),
                         Convert.ToUInt16(m.Groups[1].ToString()) == 1 ? true : false);
-                    // Despite its name, the flag is true here when parsing succeeded.
-                    foundError = true;
+                    allLinesParsed = true;
                     num_port_mappings++;
                 }
             }
             tr.Close();
-            if (foundError)
+            if (allLinesParsed)
             {
                 // Builds the current entries from the grid, leaving out the trailing new-entry
                 // row. Cells 0 to 5 map to enabled, name, client, internal port, external port and
@@ -643,7 +642,7 @@ namespace UPnPPW_UI
                 // Switches to the third tab page of tabControlMain.
                 if (qW.isMoreInfo) { this.tabControlMain.SelectedIndex = 2; }
             }
-            return foundError;
+            return allLinesParsed;
         }
     }
   }

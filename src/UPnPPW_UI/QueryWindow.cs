@@ -30,7 +30,7 @@ namespace UPnPPW_UI
 
         // Query Window
         int qwSplashCount = 0;
-        int qwDiscoveryTimeout = 10;     // In Seconds
+        int qwQueryTimeout = 10;     // In Seconds
 
         // Query Actions
         int iResult = 0;
@@ -255,7 +255,7 @@ namespace UPnPPW_UI
 			InitializeComponent();
 
             // Query window timeout
-            this.labelQueryWindowTimeout.Text = "Timeout in " + this.qwDiscoveryTimeout + " seconds.";
+            this.labelQueryWindowTimeout.Text = "Timeout in " + this.qwQueryTimeout + " seconds.";
 
 			// Start at Center
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -283,7 +283,7 @@ namespace UPnPPW_UI
 			InitializeComponent();
 
             // Query window timeout
-            this.labelQueryWindowTimeout.Text = "Timeout in " + this.qwDiscoveryTimeout + " seconds.";
+            this.labelQueryWindowTimeout.Text = "Timeout in " + this.qwQueryTimeout + " seconds.";
 
 			// Start at Center
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -307,7 +307,7 @@ namespace UPnPPW_UI
             {
                 // Runs on the caller's thread without starting the timer, so closing is not
                 // blocked once this returns.
-                this.RerfreshPortMappingEntry();
+                this.RefreshPortMappingEntry();
                 return;
             }
 
@@ -319,7 +319,7 @@ namespace UPnPPW_UI
 			this.CreateHandle();
 
 			// Start Thread
-			ThreadStart ts = new ThreadStart(this.RerfreshPortMappingEntry);
+			ThreadStart ts = new ThreadStart(this.RefreshPortMappingEntry);
 			this.queryThread = new Thread(ts);
 
 			// Background thread (does not keep the application alive)
@@ -355,7 +355,7 @@ namespace UPnPPW_UI
 		{
 			// The check comes before the decrement, so ticks run with 10 down to 0 remaining. That
 			// is eleven ticks, and the last one leaves the count at -1.
-			if (this.qwDiscoveryTimeout == 0)
+			if (this.qwQueryTimeout == 0)
 				this.timerQueryWindowUpdate.Stop();				// End Timer
 
 			// Update Query Status
@@ -378,13 +378,13 @@ namespace UPnPPW_UI
 			this.qwSplashCount++;
 
 			// Update Progress
-			this.labelQueryWindowTimeout.Text = "Timeout in " + this.qwDiscoveryTimeout + " seconds.";
+			this.labelQueryWindowTimeout.Text = "Timeout in " + this.qwQueryTimeout + " seconds.";
 			// After the decrement the bar shows 10 minus the remaining count, so 9 left gives 1.
 			// Math.Min caps the final -1 tick at 10, since a Value above Maximum throws.
-			this.qwDiscoveryTimeout--;
+			this.qwQueryTimeout--;
 
             // Update Progress Bar
-            this.progressBarQueryWindowProgress.Value = Math.Min(10 - this.qwDiscoveryTimeout, this.progressBarQueryWindowProgress.Maximum);
+            this.progressBarQueryWindowProgress.Value = Math.Min(10 - this.qwQueryTimeout, this.progressBarQueryWindowProgress.Maximum);
         }
 
 		/// <summary>
@@ -464,7 +464,7 @@ namespace UPnPPW_UI
         /// <summary>
 		/// Refresh Port Mapping Entries
         /// </summary>
-        private void RerfreshPortMappingEntry()
+        private void RefreshPortMappingEntry()
 		{
 			// Refresh cache from router
             this.pMEntries = UPnPCtrlWrap.GetPortMappingEntries();
@@ -536,7 +536,7 @@ namespace UPnPPW_UI
             this.iResult = iResult;
 
             // Refresh
-			this.RerfreshPortMappingEntry();
+			this.RefreshPortMappingEntry();
 		}
 		#endregion
 

@@ -79,7 +79,7 @@ namespace UPnPNatControl
                 //do an initial short wait to see if things return quickly.
                 while ((System.DateTime.Now.Subtract(start) < ts) && (discoverThread.IsAlive))
                 {
-                    if (System.DateTime.Now.Subtract(start) >= new TimeSpan(0, 0, 0, 5) && !bRet == false)
+                    if (System.DateTime.Now.Subtract(start) >= new TimeSpan(0, 0, 0, 5) && bRet)
                     {
                         break;
                     }
@@ -167,7 +167,7 @@ namespace UPnPNatControl
             soap.AddParams("NewProtocol", entryToAdd.protocol);
             soap.AddParams("NewInternalPort", entryToAdd.internalPort);
             soap.AddParams("NewInternalClient", entryToAdd.internalClient);
-            soap.AddParams("NewEnabled", entryToAdd.enabled==true?1:0);
+            soap.AddParams("NewEnabled", entryToAdd.enabled ? 1 : 0);
             soap.AddParams("NewPortMappingDescription", entryToAdd.applicationName);
             soap.AddParams("NewLeaseDuration", 0/*seconds of lease*/);
             if (soap.TryPostMessage())
@@ -230,7 +230,7 @@ namespace UPnPNatControl
                         string NewEnabled = soap.GetValue("NewEnabled");
                         string NewPortMappingDescription = soap.GetValue("NewPortMappingDescription");
 
-                        entries[numbOfEntriesIndex] = new PortMappingEntries(numbOfEntriesIndex, Convert.ToUInt16(NewInternalPort), Convert.ToUInt16(NewExternalPort), NewProtocol, NewInternalClient, NewPortMappingDescription, Convert.ToUInt16(NewEnabled) == 1 ? true : false);
+                        entries[numbOfEntriesIndex] = new PortMappingEntries(numbOfEntriesIndex, Convert.ToUInt16(NewInternalPort), Convert.ToUInt16(NewExternalPort), NewProtocol, NewInternalClient, NewPortMappingDescription, Convert.ToUInt16(NewEnabled) == 1);
                         numbOfEntriesIndex++;
                     }
                     catch (Exception ex)
@@ -378,7 +378,7 @@ namespace UPnPNatControl
                 }
             }
             ssdpScan.Close();
-            if (bRet != true)
+            if (!bRet)
             {
                 if (retValue != 499)
                 {

@@ -41,10 +41,10 @@ namespace UPnPPW_UI
                             "UPnP Port Works could not to connect to your router.  Please make sure that connections to\n" +
                             "UDP port 1900 and TCP port 2869 are not being blocked by a firewall. Also please ensure   \n" +
                             "that you have UPnP enabled on your router. The following error message was returned:      \n\n" +
-                            UPnPCtrlWrap.GetLastErrorValue().ToString() + " : " + UPnPCtrlWrap.GetLastErrorMsg().ToString() + "\n";
+                            UPnPCtrlWrap.GetLastErrorValue() + " : " + UPnPCtrlWrap.GetLastErrorMsg() + "\n";
                     toolStripButtonGeneralConnect.Enabled = true;
                     toolStripButtonGeneralRefresh.Enabled = false;
-                    SendStatusToDisplayView("UPnP Connect", "Error -> " + UPnPCtrlWrap.GetLastErrorValue().ToString() + " : " + UPnPCtrlWrap.GetLastErrorMsg().ToString());
+                    SendStatusToDisplayView("UPnP Connect", "Error -> " + UPnPCtrlWrap.GetLastErrorValue() + " : " + UPnPCtrlWrap.GetLastErrorMsg());
                     if (notifyIconTray.Visible == true && userDefinedUISettingsShowBalloonNotificationsInTray == true)
                         notifyIconTray.ShowBalloonTip(4200, "UPnP Port Works - Discovery Error", "Unable to connect to the UPnP router.  Please make sure that connections to UDP port 1900 and TCP port 2869 are not being blocked by a firewall. Also please ensure that you have UPnP enabled on your router.", ToolTipIcon.Error);
                     return;
@@ -76,7 +76,7 @@ namespace UPnPPW_UI
                 displayViewGeneralRight.Text += routerDetails[UPnPNat.PRESENTATION_URL] + "\n";
                 displayViewGeneralRight.Text += routerDetails[UPnPNat.FRIENDLY_NAME] + "\n";
                 displayViewGeneralRight.Text += routerDetails[UPnPNat.SERIAL_NUMBER] + "\n";
-                displayViewGeneralRight.Text += routerDetails[UPnPNat.UPC] + "";
+                displayViewGeneralRight.Text += routerDetails[UPnPNat.UPC];
                 displayViewGeneralRight.Rtf = displayViewGeneralRight.Rtf.Replace(@"\pard\", @"\pard\sl360\slmult1\");
 
 

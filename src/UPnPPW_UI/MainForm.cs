@@ -387,7 +387,7 @@ namespace UPnPPW_UI
             toolStripStatusLabel.Text = " Status:  Disconnected";
             // Enables Connect again and sets its text back to "Connect", which
             // IsConnectedToUPnPRouter reads as disconnected.
-            ToolStripButtonCDToggle(false); ;
+            ToolStripButtonCDToggle(false);
             toolStripButtonGeneralRefresh.Enabled = false;
             timerNetInfo.Stop();
             
@@ -603,8 +603,8 @@ namespace UPnPPW_UI
                 {
                     importPMEntries[num_port_mappings] = new PortMappingEntries(Convert.ToUInt16(num_port_mappings),
                         Convert.ToUInt16(m.Groups[4].Value), Convert.ToUInt16(m.Groups[5].Value),
-                        m.Groups[6].Value.ToString(), m.Groups[3].Value.ToString(), m.Groups[2].Value.ToString(),
-                        Convert.ToUInt16(m.Groups[1].ToString()) == 1 ? true : false);
+                        m.Groups[6].Value, m.Groups[3].Value, m.Groups[2].Value,
+                        Convert.ToUInt16(m.Groups[1].ToString()) == 1);
                     allLinesParsed = true;
                     num_port_mappings++;
                 }

@@ -10,11 +10,10 @@ namespace UPnPPW_UI
         {
             StringBuilder sb = new StringBuilder();
             byte[] buf = new byte[8192];
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(page);
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            WebRequest request = WebRequest.Create(page);
+            using (WebResponse response = request.GetResponse())
             using (Stream resStream = response.GetResponseStream())
             {
-                string tempString = null;
                 int count = 0;
 
                 do
@@ -24,8 +23,7 @@ namespace UPnPPW_UI
                     if (count != 0)
                     {
                         // Extract the data
-                        tempString = Encoding.ASCII.GetString(buf, 0, count);
-                        sb.Append(tempString);
+                        sb.Append(Encoding.ASCII.GetString(buf, 0, count));
                     }
                 } while (count > 0);
             }
